@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class Flashlight : MonoBehaviour
+{
+    public GameObject FlashLightLight;
+
+    public AudioClip Click;
+
+    public bool IsLit;
+
+    public Flashlight() {
+        IsLit = true;
+    }
+    public virtual void Update() {
+        bool wash;
+        wash = true;
+        if (IsLit == wash && Input.GetKeyDown((string)"f"))
+        {
+            IsLit = false;
+            GetComponent<AudioSource>().PlayOneShot((AudioClip)Click);
+            ((Light)FlashLightLight.GetComponent<Light>()).intensity = (float)0;
+        }
+        else
+        {
+            if (!IsLit && Input.GetKeyDown((string)"f"))
+            {
+                IsLit = true;
+                GetComponent<AudioSource>().PlayOneShot((AudioClip)Click);
+                ((Light)FlashLightLight.GetComponent<Light>()).intensity = (float)7;
+            }
+        }
+    }
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class DoorAnimator : MonoBehaviour
+{
+    public float smooth;
+
+    public float DoorOpenAngle;
+
+    public float DoorCloseAngle;
+
+    public bool open;
+
+    public bool enter;
+
+    public AudioClip OpenDoor;
+
+    public bool CanSound;
+
+    public bool Open;
+
+    public AudioClip CloseDoor;
+
+    public DoorAnimator() {
+        smooth = (float)2;
+        DoorOpenAngle = (float)90;
+        CanSound = true;
+    }
+    public virtual void Update() {
+        bool wash;
+        wash = true;
+        if (open == wash)
+        {
+            Quaternion target = Quaternion.Euler((float)0, (float)DoorOpenAngle, (float)0);
+            transform.localRotation = Quaternion.Slerp(transform.localRotation, target, Time.deltaTime * smooth);
+        }
+        if (!open)
+        {
+            Quaternion target2 = Quaternion.Euler((float)0, (float)DoorCloseAngle, (float)0);
+            transform.localRotation = Quaternion.Slerp(transform.localRotation, target2, Time.deltaTime * smooth);
+        }
+        if (enter == wash && CanSound == wash && Input.GetKeyDown((string)"e"))
+        {
+            open = !open;
+            if (Open == wash)
+            {
+                GetComponent<AudioSource>().PlayOneShot((AudioClip)CloseDoor);
+                CanSound = false;
+                Open = false;
+                StartCoroutine((string)"Yielder");
+            }
+            else if (!Open)
+            {
+                GetComponent<AudioSource>().PlayOneShot((AudioClip)OpenDoor);
+                CanSound = false;
+                Open = true;
+                StartCoroutine((string)"Yielder");
+            }
+        }
+    }
+    public virtual void OnTriggerEnter(Collider other) {
+        if (other.gameObject.tag == (string)"Player")
+        {
+            enter = true;
+        }
+    }
+    public virtual void OnTriggerExit(Collider other) {
+        if (other.gameObject.tag == (string)"Player")
+        {
+            enter = false;
+        }
+    }
+    public virtual void OnGUI() {
+        if (enter)
+        {
+            GUI.Label(new Rect(Screen.width / 2 - 75, Screen.height - 100, 150, 30), "Press \'E\' to open Door");
+        }
+    }
+    public virtual IEnumerator Yielder() {
+        yield return new WaitForSeconds((float)3);
+        CanSound = true;
+    }
+    public virtual void Main() {
+    }
+}
