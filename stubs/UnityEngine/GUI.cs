@@ -3,17 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public struct Rect
-    {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height) {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
-        }
-    }
+    public record struct Rect(float x, float y, float width, float height);
 
     public static class Screen
     {
