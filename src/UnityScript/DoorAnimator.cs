@@ -32,9 +32,7 @@ public class DoorAnimator : MonoBehaviour
         CanSound = true;
     }
     public virtual void Update() {
-        bool wash;
-        wash = true;
-        if (open == wash)
+        if (open)
         {
             Quaternion target = Quaternion.Euler((float)0, (float)DoorOpenAngle, (float)0);
             transform.localRotation = Quaternion.Slerp(transform.localRotation, target, Time.deltaTime * smooth);
@@ -44,10 +42,10 @@ public class DoorAnimator : MonoBehaviour
             Quaternion target2 = Quaternion.Euler((float)0, (float)DoorCloseAngle, (float)0);
             transform.localRotation = Quaternion.Slerp(transform.localRotation, target2, Time.deltaTime * smooth);
         }
-        if (enter == wash && CanSound == wash && Input.GetKeyDown((string)"e"))
+        if (enter && CanSound && Input.GetKeyDown("e"))
         {
             open = !open;
-            if (Open == wash)
+            if (Open)
             {
                 GetComponent<AudioSource>().PlayOneShot((AudioClip)CloseDoor);
                 CanSound = false;

@@ -30,10 +30,8 @@ public class FlashLightPickup : MonoBehaviour
         GUITextObject.SetActive((bool)false);
     }
     public virtual void Update() {
-        bool wash;
-        wash = true;
         TheText.text = "Press e to pick up FlashLight. Press F to toggle once obtained";
-        if (OnTrigger == wash && Input.GetKeyDown((string)"e"))
+        if (OnTrigger && Input.GetKeyDown("e"))
         {
             GUITextObject.SetActive((bool)false);
             UnityEngine.Object.Destroy((UnityEngine.Object)Me);

@@ -16,9 +16,7 @@ public class Flashlight : MonoBehaviour
         IsLit = true;
     }
     public virtual void Update() {
-        bool wash;
-        wash = true;
-        if (IsLit == wash && Input.GetKeyDown((string)"f"))
+        if (IsLit && Input.GetKeyDown("f"))
         {
             IsLit = false;
             GetComponent<AudioSource>().PlayOneShot((AudioClip)Click);
@@ -26,7 +24,7 @@ public class Flashlight : MonoBehaviour
         }
         else
         {
-            if (!IsLit && Input.GetKeyDown((string)"f"))
+            if (!IsLit && Input.GetKeyDown("f"))
             {
                 IsLit = true;
                 GetComponent<AudioSource>().PlayOneShot((AudioClip)Click);

@@ -12,8 +12,6 @@ public class Lightingintensity : MonoBehaviour
         Starter = true;
     }
     public virtual void Update() {
-        bool wash;
-        wash = true;
         if (!(GetComponent<Light>().intensity < (float)3.5f))
         {
             Starter = false;
@@ -26,7 +24,7 @@ public class Lightingintensity : MonoBehaviour
         {
             Starter = true;
         }
-        if (Starter == wash)
+        if (Starter)
         {
             GetComponent<Light>().intensity = GetComponent<Light>().intensity + 0.02f;
         }

@@ -27,9 +27,7 @@ public class PrevLoop : MonoBehaviour
         NewDoor.SetActive((bool)false);
     }
     public virtual IEnumerator OnTriggerEnter() {
-        bool wash;
-        wash = true;
-        if (CanPlay == wash)
+        if (CanPlay)
         {
             CanPlay = false;
             GetComponent<AudioSource>().PlayOneShot((AudioClip)BangSound);

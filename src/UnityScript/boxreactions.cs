@@ -40,9 +40,7 @@ public class boxreactions : MonoBehaviour
         CanPlay = true;
     }
     public virtual IEnumerator OnTriggerEnter() {
-        bool wash;
-        wash = true;
-        if (CanPlay == wash)
+        if (CanPlay)
         {
             CanPlay = false;
             yield return new WaitForSeconds((float)0.7f);
