@@ -27,19 +27,19 @@ public class DoorAnimator : MonoBehaviour
     public AudioClip CloseDoor;
 
     public DoorAnimator() {
-        smooth = (float)2;
-        DoorOpenAngle = (float)90;
+        smooth = 2;
+        DoorOpenAngle = 90;
         CanSound = true;
     }
     public virtual void Update() {
         if (open)
         {
-            Quaternion target = Quaternion.Euler((float)0, (float)DoorOpenAngle, (float)0);
+            Quaternion target = Quaternion.Euler(0, DoorOpenAngle, 0);
             transform.localRotation = Quaternion.Slerp(transform.localRotation, target, Time.deltaTime * smooth);
         }
         if (!open)
         {
-            Quaternion target2 = Quaternion.Euler((float)0, (float)DoorCloseAngle, (float)0);
+            Quaternion target2 = Quaternion.Euler(0, DoorCloseAngle, 0);
             transform.localRotation = Quaternion.Slerp(transform.localRotation, target2, Time.deltaTime * smooth);
         }
         if (enter && CanSound && Input.GetKeyDown("e"))
@@ -47,28 +47,28 @@ public class DoorAnimator : MonoBehaviour
             open = !open;
             if (Open)
             {
-                GetComponent<AudioSource>().PlayOneShot((AudioClip)CloseDoor);
+                GetComponent<AudioSource>().PlayOneShot(CloseDoor);
                 CanSound = false;
                 Open = false;
-                StartCoroutine((string)"Yielder");
+                StartCoroutine("Yielder");
             }
             else if (!Open)
             {
-                GetComponent<AudioSource>().PlayOneShot((AudioClip)OpenDoor);
+                GetComponent<AudioSource>().PlayOneShot(OpenDoor);
                 CanSound = false;
                 Open = true;
-                StartCoroutine((string)"Yielder");
+                StartCoroutine("Yielder");
             }
         }
     }
     public virtual void OnTriggerEnter(Collider other) {
-        if (other.gameObject.tag == (string)"Player")
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
     }
     public virtual void OnTriggerExit(Collider other) {
-        if (other.gameObject.tag == (string)"Player")
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
         }

@@ -19,16 +19,16 @@ public class Flashlight : MonoBehaviour
         if (IsLit && Input.GetKeyDown("f"))
         {
             IsLit = false;
-            GetComponent<AudioSource>().PlayOneShot((AudioClip)Click);
-            ((Light)FlashLightLight.GetComponent<Light>()).intensity = (float)0;
+            GetComponent<AudioSource>().PlayOneShot(Click);
+            FlashLightLight.GetComponent<Light>().intensity = 0;
         }
         else
         {
             if (!IsLit && Input.GetKeyDown("f"))
             {
                 IsLit = true;
-                GetComponent<AudioSource>().PlayOneShot((AudioClip)Click);
-                ((Light)FlashLightLight.GetComponent<Light>()).intensity = (float)7;
+                GetComponent<AudioSource>().PlayOneShot(Click);
+                FlashLightLight.GetComponent<Light>().intensity = 7;
             }
         }
     }

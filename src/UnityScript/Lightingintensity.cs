@@ -12,7 +12,7 @@ public class Lightingintensity : MonoBehaviour
         Starter = true;
     }
     public virtual void Update() {
-        if (!(GetComponent<Light>().intensity < (float)3.5f))
+        if (!(GetComponent<Light>().intensity < 3.5f))
         {
             Starter = false;
         }

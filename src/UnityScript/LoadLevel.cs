@@ -21,7 +21,7 @@ public class LoadLevel : MonoBehaviour
     public LoadLevel() {
     }
     public virtual void Update() {
-        if (Input.GetKeyDown((string)"1"))
+        if (Input.GetKeyDown("1"))
         {
             UnityEngine.Object.Destroy((UnityEngine.Object)QuitGame);
             UnityEngine.Object.Destroy((UnityEngine.Object)GameName);

@@ -30,7 +30,7 @@ public class PrevLoop : MonoBehaviour
         if (CanPlay)
         {
             CanPlay = false;
-            GetComponent<AudioSource>().PlayOneShot((AudioClip)BangSound);
+            GetComponent<AudioSource>().PlayOneShot(BangSound);
             Lights.SetActive((bool)false);
             NewDoor.SetActive((bool)true);
             UnityEngine.Object.Destroy((UnityEngine.Object)OldLoop);

@@ -9,7 +9,7 @@ public class Quitgame : MonoBehaviour
     public Quitgame() {
     }
     public virtual void Update() {
-        if (Input.GetKeyDown((string)"2"))
+        if (Input.GetKeyDown("2"))
         {
             Application.Quit();
         }

@@ -19,10 +19,10 @@ public class Step2Menu : MonoBehaviour
     public Step2Menu() {
     }
     public virtual void Start() {
-        StartCoroutine((string)"Update");
+        StartCoroutine("Update");
     }
     public virtual void Update() {
-        if (Input.GetKeyDown((string)"3"))
+        if (Input.GetKeyDown("3"))
         {
             UnityEngine.Object.Destroy((UnityEngine.Object)Insturctions);
             UnityEngine.Object.Destroy((UnityEngine.Object)Press3);

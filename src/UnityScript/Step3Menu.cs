@@ -28,7 +28,7 @@ public class Step3Menu : MonoBehaviour
         yield return new WaitForSeconds((float)3);
         DevelopedBy.SetActive((bool)true);
         yield return new WaitForSeconds((float)5);
-        Application.LoadLevel((int)1);
+        Application.LoadLevel(1);
     }
     public virtual void Main() {
     }

@@ -44,7 +44,7 @@ public class boxreactions : MonoBehaviour
         {
             CanPlay = false;
             yield return new WaitForSeconds((float)0.7f);
-            GetComponent<AudioSource>().PlayOneShot((AudioClip)Boom);
+            GetComponent<AudioSource>().PlayOneShot(Boom);
             DoorBlocker.SetActive((bool)true);
             UnityEngine.Object.Destroy((UnityEngine.Object)FakeBoxes);
             RealBoxes.SetActive((bool)true);
